@@ -95,7 +95,7 @@ namespace HDDCare
                 if (System.IO.File.Exists(pFile))
                 {
                     File.Copy(pFile, pFile + ".hdc", true);
-                    File.SetAccessControl(pFile + ".hdc", File.GetAccessControl(pFile));
+                    try { File.SetAccessControl(pFile + ".hdc", File.GetAccessControl(pFile)); } catch (PlatformNotSupportedException) { }
                     File.SetAttributes(pFile + ".hdc", File.GetAttributes(pFile));
                     File.SetCreationTime(pFile + ".hdc", File.GetCreationTime(pFile));
                     File.SetCreationTimeUtc(pFile + ".hdc", File.GetCreationTimeUtc(pFile));
@@ -304,6 +304,7 @@ namespace HDDCare
         {
             allSucess = false;
             files.Clear();
+            anzFiles = erlFiles = 0;
             work = true;
             read_lastFile();
             set_anzFiles(rootDir);
