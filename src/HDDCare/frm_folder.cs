@@ -104,7 +104,7 @@ namespace HDDCare
             {
                 tb_nextCare.BackColor = System.Drawing.Color.Red;
             }
-            else
+            else if (DateTime.Now.CompareTo((button.FileCare.LastCare).AddDays(button.CareWarningTime)) < 0)
             {
                 tb_nextCare.BackColor = tb_lastCare.BackColor;
             }

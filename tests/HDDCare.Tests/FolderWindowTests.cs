@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -58,8 +58,25 @@ namespace HDDCare.Tests
             Assert.Equal(1, Find<ProgressBar>(window, "pb_status").Value);
             Assert.Equal("1 / 2", Find<TextBox>(window, "tb_erl_von").Text);
             Assert.Equal("ERROR|" + button.Path + "/a.jpg", Assert.Single(Find<ListBox>(window, "lb_files").Items));
-            Assert.Equal(System.Drawing.Color.Red, Find<ListBox>(window, "lb_files").BackColor);
+            Assert.Equal(Color.Red, Find<ListBox>(window, "lb_files").BackColor);
             Assert.False(Find<Button>(window, "btn_startCare").Enabled);
+        }
+
+        [Fact]
+        public void ColoursTheNextCareWhenDue()
+        {
+            TextBox nextCare = Find<TextBox>(window, "tb_nextCare");
+            Color plain = Find<TextBox>(window, "tb_lastCare").BackColor;
+            Raise(window, "tim_update_Tick");
+            Assert.Equal(plain, nextCare.BackColor);
+
+            button.CareWarningTime = 0;
+            Raise(window, "tim_update_Tick");
+            Assert.Equal(Color.Yellow, nextCare.BackColor);
+
+            button.CareErrorTime = 0;
+            Raise(window, "tim_update_Tick");
+            Assert.Equal(Color.Red, nextCare.BackColor);
         }
 
         [Fact]
