@@ -99,6 +99,7 @@ namespace HDDCare
 
         private void tim_update_Tick(object sender, EventArgs e)
         {
+            bool shown = false;
             foreach (Control btn in flp_folder.Controls)
             {
                 CHDDButton btnCast = (CHDDButton)btn;
@@ -114,6 +115,7 @@ namespace HDDCare
                         nico_icon.BalloonTipText = btnCast.Text;
                         nico_icon.BalloonTipTitle = "HDDCare";
                         nico_icon.ShowBalloonTip(30000);
+                        shown = true;
                     }
                     else 
                     {
@@ -123,6 +125,7 @@ namespace HDDCare
                             nico_icon.BalloonTipText = btnCast.Text;
                             nico_icon.BalloonTipTitle = "HDDCare";
                             nico_icon.ShowBalloonTip(30000);
+                            shown = true;
                         }
 
                         if (btnCast.error && lastShownNot >= notificationPeriod * 60 && notificationPeriod != 0)
@@ -131,16 +134,15 @@ namespace HDDCare
                             nico_icon.BalloonTipText = btnCast.Text;
                             nico_icon.BalloonTipTitle = "HDDCare";
                             nico_icon.ShowBalloonTip(30000);
+                            shown = true;
                         }
                     }
-
-                    lastShownNot = 0;
                 }
 
                
             }
 
-            lastShownNot++;
+            lastShownNot = shown ? 1 : lastShownNot + 1;
 
             if (hide)
             {

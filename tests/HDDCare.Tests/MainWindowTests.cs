@@ -95,6 +95,33 @@ namespace HDDCare.Tests
         }
 
         [Fact]
+        public void RemindsOfADueFolderEveryPeriod()
+        {
+            Properties.Settings.Default.warningTime = 0;
+            Properties.Settings.Default.notificationPeriod = 1;
+            string cfg = NewFolder(home, "photos") + "|" + DateTime.Now.Ticks;
+            frm_main main = Start(cfg);
+            NotifyIcon tray = Get<NotifyIcon>(main, "nico_icon");
+            Func<int, int> reminders = ticks =>
+            {
+                int shown = 0;
+                for (int i = 0; i < ticks; i++)
+                {
+                    tray.BalloonTipText = "";
+                    Raise(main, "tim_update_Tick");
+                    shown += tray.BalloonTipText == "" ? 0 : 1;
+                }
+                return shown;
+            };
+            Assert.Equal(new[] { 1, 0, 1 }, new[] { reminders(1), reminders(59), reminders(1) });
+
+            Properties.Settings.Default.notificationPeriod = 0;
+            main = Start(cfg);
+            tray = Get<NotifyIcon>(main, "nico_icon");
+            Assert.Equal(0, reminders(61));
+        }
+
+        [Fact]
         public void HidesInTheTrayAndAsksBeforeClosing()
         {
             frm_main main = Start();
