@@ -80,6 +80,20 @@ namespace HDDCare.Tests
         }
 
         [Fact]
+        public void RunsTheCareOnlyAfterConfirmation()
+        {
+            Answer(DialogResult.No);
+            Find<Button>(window, "btn_startCare").PerformClick();
+            Assert.False(button.Worker.IsAlive);
+            Assert.Empty(button.FileCare.Files);
+
+            Answer(DialogResult.Yes);
+            Find<Button>(window, "btn_startCare").PerformClick();
+            button.Worker.Join();
+            Assert.Equal(2, button.FileCare.Files.FindAll(f => f.StartsWith("SUCCESS|")).Count);
+        }
+
+        [Fact]
         public void RemovesTheFolderOnlyAfterConfirmation()
         {
             Answer(DialogResult.No);

@@ -95,6 +95,21 @@ namespace HDDCare.Tests
         }
 
         [Fact]
+        public void ScheduleStartsTheCareOfADueFolder()
+        {
+            Properties.Settings.Default.schedule = true;
+            frm_main main = Start(NewFolder(home, "photos", "a.jpg") + "|" + new DateTime(2020, 1, 1).Ticks);
+            CHDDButton button = (CHDDButton)Folders(main)[0];
+            Raise(main, "tim_update_Tick");
+            button.Worker.Join();
+
+            Assert.Equal(button.Text, Get<NotifyIcon>(main, "nico_icon").BalloonTipText);
+            Assert.StartsWith("SUCCESS|", Assert.Single(button.FileCare.Files));
+            Raise(main, "tim_update_Tick");
+            Assert.False(button.warning || button.error);
+        }
+
+        [Fact]
         public void RemindsOfADueFolderEveryPeriod()
         {
             Properties.Settings.Default.warningTime = 0;
