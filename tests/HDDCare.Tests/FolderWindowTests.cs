@@ -7,14 +7,13 @@ using static HDDCare.Tests.Helpers;
 
 namespace HDDCare.Tests
 {
-    public class FolderWindowTests : IDisposable
+    public class FolderWindowTests : WindowTests
     {
-        private readonly string home = NewHome();
         private readonly frm_main main;
         private readonly CHDDButton button;
         private readonly frm_folder window;
 
-        // guards a folder of two files (a.jpg, bb.jpg) whose last care lies the given days back, and opens its window
+        // guards a folder of two files (a.jpg, bb.jpg) cared for a day ago, and opens its window
         public FolderWindowTests()
         {
             Properties.Settings.Default.warningTime = 10;
@@ -23,14 +22,6 @@ namespace HDDCare.Tests
             button = (CHDDButton)Folders(main)[0];
             Raise(main, "btn_folder_Click", button);
             window = OpenForm<frm_folder>();
-        }
-
-        public void Dispose()
-        {
-            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-            {
-                form.Dispose();
-            }
         }
 
         [Fact]

@@ -111,4 +111,18 @@ namespace HDDCare.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
     }
+
+    // tests of the program's windows: each in a new working folder, its windows closed after it
+    public abstract class WindowTests : IDisposable
+    {
+        protected readonly string home = Helpers.NewHome();
+
+        public void Dispose()
+        {
+            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+            {
+                form.Dispose();
+            }
+        }
+    }
 }

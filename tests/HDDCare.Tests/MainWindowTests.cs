@@ -9,17 +9,8 @@ using static HDDCare.Tests.Helpers;
 
 namespace HDDCare.Tests
 {
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : WindowTests
     {
-        private readonly string home = NewHome();
-
-        public void Dispose()
-        {
-            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-            {
-                form.Dispose();
-            }
-        }
 
         [Theory]
         [InlineData("de-DE", "Hinzufügen", "Einstellungen")]
@@ -38,8 +29,18 @@ namespace HDDCare.Tests
         public void FirstStartSavesTheSystemLanguage()
         {
             Properties.Settings.Default.culture = "null";
-            new frm_main();
-            Assert.Equal(CultureInfo.CurrentCulture.Name, Properties.Settings.Default.culture);
+            CultureInfo system = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("Hinzufügen", Find<Button>(new frm_main(), "btn_add").Text);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = system;
+            }
+            Properties.Settings.Default.Reload();
+            Assert.Equal("de-DE", Properties.Settings.Default.culture);
         }
 
         [Fact]
@@ -151,9 +152,9 @@ namespace HDDCare.Tests
             var asked = Answer(DialogResult.No);
             main.Close();
             Assert.Single(asked);
-            Pump(() => !main.Visible);
+            Pump(() => main.WindowState == FormWindowState.Minimized);
             Assert.False(main.IsDisposed);
-            Assert.False(main.Visible);
+            Assert.Equal(FormWindowState.Minimized, main.WindowState);
         }
 
         [Fact]

@@ -6,18 +6,9 @@ using static HDDCare.Tests.Helpers;
 
 namespace HDDCare.Tests
 {
-    public class SettingsWindowTests : IDisposable
+    public class SettingsWindowTests : WindowTests
     {
-        private readonly string home = NewHome();
         private readonly RegistryKey run = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
-
-        public void Dispose()
-        {
-            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-            {
-                form.Dispose();
-            }
-        }
 
         private frm_settings Open(frm_main main)
         {
