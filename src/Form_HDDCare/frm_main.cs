@@ -28,13 +28,13 @@ namespace HDDCare
 
             if (Properties.Settings.Default.autostart)
             {
-                RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
-                rk.SetValue("HDDCare", System.Environment.CurrentDirectory + @"\HDDCare.exe");
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                rk.SetValue("HDDCare", System.Reflection.Assembly.GetExecutingAssembly().Location);
                 hide = true;
             }
             else 
             {
-                RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
                 string value = (string)rk.GetValue("HDDCare");
 
                 if (value != null) 
@@ -166,7 +166,7 @@ namespace HDDCare
 
                 try 
                 {
-                    StreamWriter folders = new StreamWriter(System.Environment.CurrentDirectory + @"\folders.cfg");
+                    StreamWriter folders = new StreamWriter(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\folders.cfg");
 
                     foreach (Control btn in flp_folder.Controls)
                     {
@@ -189,7 +189,7 @@ namespace HDDCare
         {
             try 
             {
-                StreamReader folders = new StreamReader(System.Environment.CurrentDirectory + @"\folders.cfg");
+                StreamReader folders = new StreamReader(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\folders.cfg");
 
                 while (!folders.EndOfStream)
                 {

@@ -69,18 +69,18 @@ namespace HDDCare
         {
             
 
-            if (!tb_errorTime.Text.Equals(""))
+            if (int.TryParse(tb_errorTime.Text, out int errorTime))
             {
-                Properties.Settings.Default.errorTime = Convert.ToInt32(tb_errorTime.Text);
+                Properties.Settings.Default.errorTime = errorTime;
             }
-            if (!tb_warningTime.Text.Equals(""))
+            if (int.TryParse(tb_warningTime.Text, out int warningTime))
             {
-                Properties.Settings.Default.warningTime = Convert.ToInt32(tb_warningTime.Text);
+                Properties.Settings.Default.warningTime = warningTime;
             }
 
-            if (!tb_notificationPeriod.Text.Equals(""))
+            if (int.TryParse(tb_notificationPeriod.Text, out int notificationPeriod))
             {
-                Properties.Settings.Default.notificationPeriod = Convert.ToInt32(tb_notificationPeriod.Text);
+                Properties.Settings.Default.notificationPeriod = notificationPeriod;
             }
 
             Properties.Settings.Default.autostart = cb_autostart.Checked;
@@ -88,12 +88,12 @@ namespace HDDCare
 
             if (Properties.Settings.Default.autostart)
             {
-                RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
-                rk.SetValue("HDDCare", System.Environment.CurrentDirectory + @"\HDDCare.exe");
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                rk.SetValue("HDDCare", System.Reflection.Assembly.GetExecutingAssembly().Location);
             }
             else
             {
-                RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
                 string value = (string)rk.GetValue("HDDCare");
                 if (value != null)
                 {

@@ -76,13 +76,9 @@ namespace HDDCare
             this.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.Height = 75;
-            if (Directory.Exists(pPath))
-            {
-                path = pPath;
-                fileCare = new CFileCare(path, pLastFileCare);
-                worker = new Thread(fileCare.start);
-                
-            }
+            path = pPath;
+            fileCare = new CFileCare(path, pLastFileCare);
+            worker = new Thread(fileCare.start);
             main = pMain;
         }
 

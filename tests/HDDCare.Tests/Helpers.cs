@@ -6,16 +6,19 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// the program keeps folders.cfg in the working folder and its settings per user: one test at a time
+// the program keeps folders.cfg beside its exe and its settings per user: one test at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace HDDCare.Tests
 {
     static class Helpers
     {
-        // a new working folder with fresh user settings in English
+        public static readonly string Cfg = Path.GetDirectoryName(typeof(frm_main).Assembly.Location) + @"\folders.cfg";
+
+        // a new working folder, not the exe's, with no folders.cfg and fresh user settings in English
         public static string NewHome()
         {
+            File.Delete(Cfg);
             string home = Path.Combine(Path.GetTempPath(), "hddcare-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.CurrentDirectory = home;
@@ -39,7 +42,7 @@ namespace HDDCare.Tests
         // writes folders.cfg with the given lines (folder|ticks of the last care) and starts the main window on it
         public static frm_main Start(params string[] folders)
         {
-            File.WriteAllLines(Environment.CurrentDirectory + @"\folders.cfg", folders);
+            File.WriteAllLines(Cfg, folders);
             frm_main main = new frm_main();
             main.Show();
             return main;

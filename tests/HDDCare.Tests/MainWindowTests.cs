@@ -65,16 +65,16 @@ namespace HDDCare.Tests
         {
             string folder = NewFolder(home, "photos", "a.jpg");
             DateTime lastCare = new DateTime(2026, 1, 2, 3, 4, 5);
-            frm_main main = Start(folder + "|" + lastCare.Ticks);
-            CHDDButton button = (CHDDButton)Assert.Single(Folders(main));
+            string[] cfg = { Path.Combine(home, "unplugged") + "|" + lastCare.Ticks, folder + "|" + lastCare.Ticks };
+            frm_main main = Start(cfg);
+            CHDDButton button = (CHDDButton)Folders(main)[1];
             Assert.Equal(folder, button.Path);
             Assert.Equal(lastCare, button.FileCare.LastCare);
 
-            string cfg = Environment.CurrentDirectory + @"\folders.cfg";
-            File.Delete(cfg);
+            File.Delete(Cfg);
             Answer(DialogResult.Yes);
             main.Close();
-            Assert.Equal(folder + "|" + lastCare.Ticks, File.ReadAllText(cfg).Trim());
+            Assert.Equal(cfg, File.ReadAllLines(Cfg));
         }
 
         [Fact]
@@ -160,10 +160,10 @@ namespace HDDCare.Tests
         [Fact]
         public void AutostartWritesTheRunValueAndStartsHidden()
         {
-            RegistryKey run = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+            RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
             Properties.Settings.Default.autostart = true;
             frm_main main = new frm_main();
-            Assert.Equal(Environment.CurrentDirectory + @"\HDDCare.exe", run.GetValue("HDDCare"));
+            Assert.Equal(typeof(frm_main).Assembly.Location, run.GetValue("HDDCare"));
             main.Show();
             Raise(main, "tim_update_Tick");
             Pump(() => !main.Visible);

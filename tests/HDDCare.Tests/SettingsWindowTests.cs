@@ -8,7 +8,7 @@ namespace HDDCare.Tests
 {
     public class SettingsWindowTests : WindowTests
     {
-        private readonly RegistryKey run = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+        private readonly RegistryKey run = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
 
         private frm_settings Open(frm_main main)
         {
@@ -34,7 +34,7 @@ namespace HDDCare.Tests
             Assert.False(digit.Handled);
 
             Find<TextBox>(settings, "tb_warningTime").Text = "5";
-            Find<TextBox>(settings, "tb_errorTime").Text = "";
+            Find<TextBox>(settings, "tb_errorTime").Text = "1,5";
             Find<TextBox>(settings, "tb_notificationPeriod").Text = "30";
             Find<CheckBox>(settings, "cb_schedule").Checked = true;
             Assert.True(Find<CheckBox>(settings, "cb_autostart").Checked);
@@ -56,7 +56,7 @@ namespace HDDCare.Tests
             frm_settings settings = Open(main);
             Find<CheckBox>(settings, "cb_autostart").Checked = true;
             Find<Button>(settings, "btn_save").PerformClick();
-            Assert.Equal(Environment.CurrentDirectory + @"\HDDCare.exe", run.GetValue("HDDCare"));
+            Assert.Equal(typeof(frm_main).Assembly.Location, run.GetValue("HDDCare"));
 
             settings = Open(main);
             Find<CheckBox>(settings, "cb_autostart").Checked = false;
