@@ -72,17 +72,17 @@ namespace HDDCare
 
         private void tim_update_Tick(object sender, EventArgs e)
         {
-            if (size > 1.099511627776E12)
+            if (size > 1099511627776)
             {
-                tb_FolerSize.Text = Math.Round(size / 1.099511627776E12, 2).ToString() + " Terabyte (TB)";
+                tb_FolerSize.Text = Math.Round(size / 1099511627776, 2).ToString() + " Terabyte (TB)";
             }
-            else if (size > 1.073741824E9)
+            else if (size > 1073741824)
             {
-                tb_FolerSize.Text = Math.Round(size / 1.073741824E9, 2).ToString() + " Gigabyte (GB)";
+                tb_FolerSize.Text = Math.Round(size / 1073741824, 2).ToString() + " Gigabyte (GB)";
             }
-            else if (size > 1.048576E6)
+            else if (size > 1048576)
             {
-                tb_FolerSize.Text = Math.Round(size / 1.048576E6, 2).ToString() + " Megabyte (MB)";
+                tb_FolerSize.Text = Math.Round(size / 1048576, 2).ToString() + " Megabyte (MB)";
             }
             else if (size > 1024)
             {
