@@ -16,7 +16,7 @@ namespace HDDCare
             base.Dispose(disposing);
         }
 
-        #region Code is Generated From IDE
+        #region Windows Form-Designer generierter Code
         private System.Windows.Forms.Button btn_add;
         public System.Resources.ResourceManager rm;
         public System.Globalization.CultureInfo culture;
